@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.SceneManagement;
-using DoozyUI;
 using UnityEngine.UI;
 /// <summary>
 /// Main menu: sound toggle, settings panel, control type saving, store links and the move to

@@ -1,0 +1,8 @@
+// Stand-in for DOTween's PathType.
+namespace DG.Tweening
+{
+	public enum PathType
+	{
+		Linear
+	}
+}

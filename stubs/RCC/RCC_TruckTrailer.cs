@@ -1,0 +1,6 @@
+// Stand-in for the vehicle kit's trailer: no physics is simulated.
+using UnityEngine;
+
+public class RCC_TruckTrailer : MonoBehaviour
+{
+}
