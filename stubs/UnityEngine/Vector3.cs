@@ -1,5 +1,6 @@
 // Stand-in for Unity's Vector3.
 using System;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -26,7 +27,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z);
+			return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
 		}
 	}
 }
