@@ -22,8 +22,9 @@ namespace UnityEngine
 
 		public static void Print(string kind, string text)
 		{
-			Lines.Add(kind + ": " + text);
-			Console.WriteLine(kind + ": " + text);
+			string line = kind + ": " + text;
+			Lines.Add(line);
+			Console.WriteLine(line);
 		}
 
 		public static void ReleaseKey(KeyCode key)
