@@ -18,9 +18,14 @@ internal static class AdNetworks
 		Call(network, call);
 	}
 
+	internal static bool IsReady(string network)
+	{
+		return started.Contains(network);
+	}
+
 	internal static bool Show(string network, string call)
 	{
-		bool ready = started.Contains(network);
+		bool ready = IsReady(network);
 		Call(network, call + (ready ? ": played to the end" : ": not ready"));
 		return ready;
 	}

@@ -37,7 +37,7 @@ namespace admob
 
 		public bool isInterstitialReady()
 		{
-			return AdNetworks.started.Contains("AdMob");
+			return AdNetworks.IsReady("AdMob");
 		}
 
 		public void showInterstitial()

@@ -13,7 +13,7 @@ namespace UnityEngine.Advertisements
 
 		public static bool IsReady(string placementId)
 		{
-			return AdNetworks.started.Contains("Unity Ads");
+			return AdNetworks.IsReady("Unity Ads");
 		}
 
 		public static void Show()

@@ -10,7 +10,7 @@ namespace Heyzap
 
 		public static bool IsAvailable()
 		{
-			return AdNetworks.started.Contains("Heyzap");
+			return AdNetworks.IsReady("Heyzap");
 		}
 
 		public static void SetDisplayListener(AdDisplayListener displayListener)

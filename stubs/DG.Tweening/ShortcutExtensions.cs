@@ -2,6 +2,7 @@
 // waypoints at one speed, over the duration in frames of scaled time, ending on the last waypoint.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace DG.Tweening
@@ -12,9 +13,10 @@ namespace DG.Tweening
 		{
 			List<Vector3> points = new List<Vector3> { target.position };
 			points.AddRange(path);
-			float length = 0, elapsed = 0;
+			float[] segments = new float[points.Count];
 			for (int i = 1; i < points.Count; i++)
-				length += Vector3.Distance(points[i - 1], points[i]);
+				segments[i] = Vector3.Distance(points[i - 1], points[i]);
+			float length = segments.Sum(), elapsed = 0;
 			FrameLoop.tasks.Add(() =>
 			{
 				if (target == null)
@@ -22,13 +24,9 @@ namespace DG.Tweening
 				elapsed += Time.deltaTime;
 				float left = Math.Min(elapsed / duration, 1) * length;
 				int at = 1;
-				while (at < points.Count - 1 && left > Vector3.Distance(points[at - 1], points[at]))
-				{
-					left -= Vector3.Distance(points[at - 1], points[at]);
-					at++;
-				}
-				float segment = Vector3.Distance(points[at - 1], points[at]);
-				target.position = elapsed >= duration ? points[points.Count - 1] : Vector3.Lerp(points[at - 1], points[at], segment > 0 ? left / segment : 1);
+				while (at < points.Count - 1 && left > segments[at])
+					left -= segments[at++];
+				target.position = elapsed >= duration ? points[points.Count - 1] : Vector3.Lerp(points[at - 1], points[at], segments[at] > 0 ? left / segments[at] : 1);
 				return elapsed < duration;
 			});
 		}

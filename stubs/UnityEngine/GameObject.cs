@@ -56,7 +56,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return FrameLoop.objects.FirstOrDefault(g => g.activeSelf && g.name == name);
+			return FindObjectsOfType<GameObject>().FirstOrDefault(g => g.name == name);
 		}
 
 		public void SendMessage(string methodName, object value = null)
