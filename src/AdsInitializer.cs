@@ -5,8 +5,8 @@ using admob;
 using StartApp;
 
 /// <summary>
-/// Starts every ad network once; the first instance becomes the static reference, later ones still
-/// rerun initialization.
+/// Starts every ad network once; the first instance becomes the static reference and survives scene
+/// loads, so later ones skip initialization.
 /// </summary>
 public class AdsInitializer : MonoBehaviour {
 
@@ -23,17 +23,18 @@ public class AdsInitializer : MonoBehaviour {
 		if(instance == null)
 		{
 			instance=this;
-		}
-		// The splash is requested before any network is initialized, so it shows at launch.
-		StartApp.StartAppWrapper.showSplash();
-		Advertisement.Initialize(UnityID);
-		HeyzapAds.Start(HeyzapID, 0);
-		// An interstitial is fetched right after start so one can be ready later.
-		HZInterstitialAd.Fetch();
+			DontDestroyOnLoad(gameObject);
+			// The splash is requested before any network is initialized, so it shows at launch.
+			StartApp.StartAppWrapper.showSplash();
+			Advertisement.Initialize(UnityID);
+			HeyzapAds.Start(HeyzapID, 0);
+			// An interstitial is fetched right after start so one can be ready later.
+			HZInterstitialAd.Fetch();
 
-		Admob.Instance().initAdmob(BannerID,InterstitialID);
-		StartAppWrapper.init();
-		StartAppWrapper.loadAd();
+			Admob.Instance().initAdmob(BannerID,InterstitialID);
+			StartAppWrapper.init();
+			StartAppWrapper.loadAd();
+		}
 	}
 	
 }

@@ -5,14 +5,17 @@ public class AdsMenu : MonoBehaviour {
 
 	void Start()
 	{
-		// After 6.2 seconds the top-center banner is swapped for a medium rectangle, even when
+		// After 6.2 seconds the top-center banner is swapped for a medium rectangle, unless
 		// "Ads Off" is set.
 		Invoke("RemoveMenuAds",6.2f);
 	}
 	void RemoveMenuAds()
 	{
-		Admob.Instance().removeBanner("defaultBanner");
-		Admob.Instance().showBannerRelative(AdSize.MediumRectangle, AdPosition.TOP_LEFT,0,"defaultBanner");
+		if(PlayerPrefs.GetInt("Ads Off") == 0)
+		{
+			Admob.Instance().removeBanner("defaultBanner");
+			Admob.Instance().showBannerRelative(AdSize.MediumRectangle, AdPosition.TOP_LEFT,0,"defaultBanner");
+		}
 
 	}
 	/// <summary>

@@ -13,10 +13,13 @@ public class AdsScript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The banner is placed at the bottom centre straight after AdMob starts, and one
-        // interstitial is preloaded.
+        // The banner is placed at the bottom centre straight after AdMob starts, unless "Ads Off" is
+        // set, and one interstitial is preloaded.
         admob.Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("Ads Off") == 0)
+        {
+            admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        }
         admob.Admob.Instance().loadInterstitial();
 
 

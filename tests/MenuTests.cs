@@ -89,10 +89,10 @@ public class MenuTests : PlayTest {
 	public void AdsOffKeepsBannersAway()
 	{
 		PlayerPrefs.SetInt ("Ads Off", 1);
-		LevelSelect ();
-		Assert.DoesNotContain ("ad: AdMob banner defaultBanner: IABBanner at TOP_CENTER", FrameLoop.Lines);
-		Assert.DoesNotContain ("ad: AdMob banner defaultBanner: Banner at TOP_LEFT", FrameLoop.Lines);
-		Assert.DoesNotContain ("ad: AdMob banner defaultBanner: MediumRectangle at MIDDLE_LEFT", FrameLoop.Lines);
+		Menu ();
+		Play ("wait 6.2", "PlayButton", "wait 0.5", "SelectTractor", "wait 0.5");
+		Assert.Equal ("Level Select", Scene ());
+		Assert.DoesNotContain (FrameLoop.Lines, line => line.StartsWith ("ad: AdMob banner defaultBanner:"));
 	}
 
 	[Fact]
