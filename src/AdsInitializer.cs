@@ -27,7 +27,7 @@ public class AdsInitializer : MonoBehaviour {
 			// The splash is requested before any network is initialized, so it shows at launch.
 			StartApp.StartAppWrapper.showSplash();
 			Advertisement.Initialize(UnityID);
-			HeyzapAds.Start(HeyzapID, 0);
+			HeyzapAds.Start(HeyzapID, HeyzapAds.FLAG_NO_OPTIONS);
 			// An interstitial is fetched right after start so one can be ready later.
 			HZInterstitialAd.Fetch();
 
