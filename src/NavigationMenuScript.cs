@@ -142,7 +142,7 @@ public class NavigationMenuScript : MonoBehaviour {
 		SoundManager.instance.click.Play();
 
 		gotoLevelSelectBlackBG.SetTrigger ("Go to Level Select");
-		StartCoroutine (LoadLevelSelection ());
+		StartCoroutine (LoadTractorSelection ());
 	}
 
 
@@ -166,9 +166,9 @@ public class NavigationMenuScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Loads "Tractor Select" despite the method name; level selection follows from there.
+	/// Level selection follows from tractor selection.
 	/// </summary>
-	IEnumerator LoadLevelSelection()
+	IEnumerator LoadTractorSelection()
 	{
 		yield return new WaitForSecondsRealtime (0.5f);
 		SceneManager.LoadScene ("Tractor Select");
